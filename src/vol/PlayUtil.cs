@@ -1,0 +1,90 @@
+using System;
+using System.Speech.Synthesis;
+using System.Threading;
+
+namespace vol
+{
+    /// <summary>
+    /// Announces short texts aloud on one background worker, either as per-character sound files or
+    /// through speech synthesis.
+    /// </summary>
+    public class PlayUtil
+    {
+        private static Thread t = null;
+        private static string speakTex = "";
+        private static void init()
+        {
+            t = new Thread(speak);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        private static void speak()
+        {
+            // Polls every 30 ms; a null or empty text means nothing is waiting.
+            while (true)
+            {
+                Thread.Sleep(30);
+                if (speakTex != null && speakTex != "")
+                {
+                    playNum();
+                }
+            }
+        }
+
+        private static void play(string fileWav)
+        {
+            MP3Player mp3 = new MP3Player();
+            mp3.FilePath = fileWav;
+            mp3.Play();
+        }
+
+        private static void playNum()
+        {
+            // The configuration chooses speech synthesis or playing one sound file per character.
+            if (SYRAREL.DWS.Cfg.DwsDefCfg.IsTTSVol)
+            {
+                TTs_speak();
+            }
+            else
+            {
+                char[] arr = speakTex.ToCharArray();
+
+                foreach (char num in arr)
+                {
+                    // Each character names its own file, so "12" plays 1.WAV then 2.WAV.
+                    play(string.Format("vol/1/{0}.WAV", num));
+                    Thread.Sleep(500);
+                }
+            }
+
+            // Cleared after playback so the loop does not announce the same text again.
+            speakTex = "";
+        }
+
+        private static void TTs_speak()
+        {
+            try
+            {
+                SpeechSynthesizer interpret = new SpeechSynthesizer();
+                interpret.SelectVoice(SYRAREL.DWS.Cfg.DwsDefCfg.TTSVolName);
+                // The single letters "t" and "f" are spoken as the words for timeout and error.
+                speakTex = "t".Equals(speakTex) ? "超时" :
+                    "f".Equals(speakTex) ? "异常" : speakTex;
+                interpret.Speak(speakTex);
+            }
+            catch (Exception)
+            { }
+        }
+
+        public static void SetSpeakText(string str)
+        {
+            speakTex = str;
+            // The worker thread is started on the first call only.
+            if (t == null)
+            {
+                init();
+            }
+        }
+    }
+}
