@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using vol;
 using Xunit;
@@ -26,6 +27,18 @@ namespace tests
                 GC.WaitForPendingFinalizers();
             }
             Assert.True(new FileInfo(capture).Length > 0);
+
+            // A text set while another is played is announced after it: from an idle worker, 12 takes
+            // 1000 ms and 34 then 1000 ms more, so at 1300 ms 34 still waits.
+            FieldInfo speakTex = typeof(PlayUtil).GetField("speakTex", BindingFlags.NonPublic | BindingFlags.Static);
+            for (int i = 0; i < 100 && (string)speakTex.GetValue(null) != ""; i++) Thread.Sleep(50);
+            PlayUtil.SetSpeakText("12");
+            Thread.Sleep(100);
+            PlayUtil.SetSpeakText("34");
+            Thread.Sleep(1200);
+            Assert.Equal("34", speakTex.GetValue(null));
+            for (int i = 0; i < 100 && (string)speakTex.GetValue(null) != ""; i++) Thread.Sleep(50);
+            Assert.Equal("", speakTex.GetValue(null));
         }
     }
 }

@@ -41,14 +41,15 @@ namespace vol
 
         private static void playNum()
         {
+            string text = speakTex;
             // The configuration chooses speech synthesis or playing one sound file per character.
             if (SYRAREL.DWS.Cfg.DwsDefCfg.IsTTSVol)
             {
-                TTs_speak();
+                TTs_speak(text);
             }
             else
             {
-                char[] arr = speakTex.ToCharArray();
+                char[] arr = text.ToCharArray();
 
                 foreach (char num in arr)
                 {
@@ -58,20 +59,23 @@ namespace vol
                 }
             }
 
-            // Cleared after playback so the loop does not announce the same text again.
-            speakTex = "";
+            // Cleared after playback so the loop does not announce the same text again; a text set
+            // meanwhile is kept and announced next.
+            Interlocked.CompareExchange(ref speakTex, "", text);
         }
 
-        private static void TTs_speak()
+        private static void TTs_speak(string text)
         {
             try
             {
-                SpeechSynthesizer interpret = new SpeechSynthesizer();
-                interpret.SelectVoice(SYRAREL.DWS.Cfg.DwsDefCfg.TTSVolName);
-                // The single letters "t" and "f" are spoken as the words for timeout and error.
-                speakTex = "t".Equals(speakTex) ? "超时" :
-                    "f".Equals(speakTex) ? "异常" : speakTex;
-                interpret.Speak(speakTex);
+                using (SpeechSynthesizer interpret = new SpeechSynthesizer())
+                {
+                    interpret.SelectVoice(SYRAREL.DWS.Cfg.DwsDefCfg.TTSVolName);
+                    // The single letters "t" and "f" are spoken as the words for timeout and error.
+                    text = "t".Equals(text) ? "超时" :
+                        "f".Equals(text) ? "异常" : text;
+                    interpret.Speak(text);
+                }
             }
             catch (Exception)
             { }

@@ -5,7 +5,7 @@ using System.Diagnostics;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private string voice;
 
@@ -26,6 +26,13 @@ namespace System.Speech.Synthesis
                 p.WaitForExit();
                 if (p.ExitCode != 0) throw new InvalidOperationException("espeak-ng exited with " + p.ExitCode);
             }
+        }
+
+        /// <summary>
+        /// Nothing to release: each Speak ends its own espeak-ng process.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }
