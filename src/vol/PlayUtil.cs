@@ -10,13 +10,13 @@ namespace vol
     /// </summary>
     public class PlayUtil
     {
-        private static Thread t = null;
+        private static Thread worker = null;
         private static string speakTex = "";
         private static void init()
         {
-            t = new Thread(speak);
-            t.IsBackground = true;
-            t.Start();
+            worker = new Thread(speak);
+            worker.IsBackground = true;
+            worker.Start();
         }
 
         private static void speak()
@@ -45,13 +45,11 @@ namespace vol
             // The configuration chooses speech synthesis or playing one sound file per character.
             if (SYRAREL.DWS.Cfg.DwsDefCfg.IsTTSVol)
             {
-                TTs_speak(text);
+                ttsSpeak(text);
             }
             else
             {
-                char[] arr = text.ToCharArray();
-
-                foreach (char num in arr)
+                foreach (char num in text)
                 {
                     // Each character names its own file, so "12" plays 1.WAV then 2.WAV.
                     play(string.Format("vol/1/{0}.WAV", num));
@@ -64,17 +62,17 @@ namespace vol
             Interlocked.CompareExchange(ref speakTex, "", text);
         }
 
-        private static void TTs_speak(string text)
+        private static void ttsSpeak(string text)
         {
             try
             {
-                using (SpeechSynthesizer interpret = new SpeechSynthesizer())
+                using (SpeechSynthesizer synthesizer = new SpeechSynthesizer())
                 {
-                    interpret.SelectVoice(SYRAREL.DWS.Cfg.DwsDefCfg.TTSVolName);
+                    synthesizer.SelectVoice(SYRAREL.DWS.Cfg.DwsDefCfg.TTSVolName);
                     // The single letters "t" and "f" are spoken as the words for timeout and error.
                     text = "t".Equals(text) ? "超时" :
                         "f".Equals(text) ? "异常" : text;
-                    interpret.Speak(text);
+                    synthesizer.Speak(text);
                 }
             }
             catch (Exception)
@@ -85,7 +83,7 @@ namespace vol
         {
             speakTex = str;
             // The worker thread is started on the first call only.
-            if (t == null)
+            if (worker == null)
             {
                 init();
             }
