@@ -85,7 +85,7 @@ namespace VELDETRO.Logic.models
                 // True once the elapsed time since createTime exceeds SendLattrDelyTimeInt32; both
                 // values are compared in the units getDataTimeToLong returns, so createTime must
                 // be set from the same clock.
-                if (UILogic.def.Common.getDataTimeToLong() - this.createTime > SYRAREL.DWS.Cfg.SocketCfg.SendLattrDelyTimeInt32) return true; else return false;
+                return UILogic.def.Common.getDataTimeToLong() - this.createTime > SYRAREL.DWS.Cfg.SocketCfg.SendLattrDelyTimeInt32;
             }
         }
 
@@ -96,7 +96,7 @@ namespace VELDETRO.Logic.models
                 // Adds the per-outlet extra delay from getlattrTime(Lattice) to the base delay, so
                 // this becomes true no earlier than isDoLatticeTime whenever that extra delay is
                 // not negative.
-                if (UILogic.def.Common.getDataTimeToLong() - this.createTime > SYRAREL.DWS.Cfg.SocketCfg.SendLattrDelyTimeInt32 + DataCLogic.def.LattUtil.getlattrTime(this.Lattice)) return true; else return false;
+                return UILogic.def.Common.getDataTimeToLong() - this.createTime > SYRAREL.DWS.Cfg.SocketCfg.SendLattrDelyTimeInt32 + DataCLogic.def.LattUtil.getlattrTime(this.Lattice);
             }
         }
 
@@ -106,7 +106,7 @@ namespace VELDETRO.Logic.models
             {
                 // True only within the first 800 units after createTime; once that window has
                 // passed, database barcode lookups are no longer allowed for this parcel.
-                if (UILogic.def.Common.getDataTimeToLong() - this.createTime < 800) return true; else return false;
+                return UILogic.def.Common.getDataTimeToLong() - this.createTime < 800;
             }
         }
 
@@ -115,7 +115,7 @@ namespace VELDETRO.Logic.models
             {
                 // True once more than 500 units have passed since createTime, the point at which a
                 // controller message is expected.
-                if (UILogic.def.Common.getDataTimeToLong() - this.createTime > 500) return true; else return false;
+                return UILogic.def.Common.getDataTimeToLong() - this.createTime > 500;
             }
         }
 
